@@ -1,0 +1,21 @@
+using UnityEngine;
+
+namespace BeautifyEffect {
+	/// <summary>
+	/// Presets have explicit numeric values, so changing one changes what stored numbers mean.
+	/// </summary>
+	public enum BEAUTIFY_PRESET {
+		Disabled = 0,
+		Soft = 10,
+		Medium = 20,
+		Strong = 30,
+		Exaggerated = 40,
+		Custom = 999
+	}
+
+
+	public enum BEAUTIFY_QUALITY {
+		Desktop = 0,
+		Mobile = 1
+	}
+}

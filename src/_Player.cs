@@ -39,9 +39,10 @@ public class _Player : MonoBehaviour
         if (PlayerPrefs.GetInt("playsound") == 2){aud.enabled = false;}
         if (PlayerPrefs.GetInt("playsound") == 0) {aud.enabled = true;}
 
-        // Time.timeScale is static and survives scene loads, so the 0 set by loadpanel or
-        // gameoverr must be undone here.
+        // Time.timeScale and nopause are static and survive scene loads, so the 0 and the true set by
+        // loadpanel or gameoverr must be undone here.
         Time.timeScale = 1;
+        nopause = false;
         levelcomplete.SetActive(false);
         ballpanel.SetActive(false);
         gameoverpanel1.SetActive(false);

@@ -34,6 +34,15 @@ public static class Scenes
         return ui;
     }
 
+    /// <summary>Gives each GameObject field of the script a screen object of the field's name.</summary>
+    static void Wire(MonoBehaviour script)
+    {
+        foreach (var field in script.GetType().GetFields().Where(f => f.FieldType == typeof(GameObject)))
+        {
+            field.SetValue(script, Ui(field.Name));
+        }
+    }
+
     static Text Label(string name) => Ui(name).AddComponent<Text>();
 
     static GameObject Animated(string name, float z)
@@ -49,21 +58,9 @@ public static class Scenes
         screen.Clear();
         GameObject canvas = new GameObject("menu");
         menuscript menu = canvas.AddComponent<menuscript>();
-        menu.hud = Ui("hud");
-        menu.levelspanel = Ui("levelspanel");
-        menu.helppanel = Ui("helppanel");
-        menu.settingpanel = Ui("settingpanel");
-        menu.soundonbutton = Ui("soundonbutton");
-        menu.soundoffbutton = Ui("soundoffbutton");
-        menu.musiconbutton = Ui("musiconbutton");
-        menu.musicoffbutton = Ui("musicoffbutton");
-        menu.quitpanel = Ui("quitpanel");
+        Wire(menu);
         menu.mainaud = new GameObject("mainaud").AddComponent<AudioSource>();
-        levelscript levels = canvas.AddComponent<levelscript>();
-        foreach (var lockField in typeof(levelscript).GetFields().Where(f => f.FieldType == typeof(GameObject)))
-        {
-            lockField.SetValue(levels, Ui(lockField.Name));
-        }
+        Wire(canvas.AddComponent<levelscript>());
         canvas.AddComponent<adInitialize>();
     }
 

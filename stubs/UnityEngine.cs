@@ -21,7 +21,6 @@ namespace UnityEngine
             Vector3 d = a - b;
             return (float)Math.Sqrt(d.x * d.x + d.y * d.y + d.z * d.z);
         }
-        public override string ToString() => $"({x:0.##}, {y:0.##}, {z:0.##})";
     }
 
     /// <summary>Only the identity rotation exists here.</summary>

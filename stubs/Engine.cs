@@ -60,11 +60,12 @@ namespace UnityEngine
 
         public static void LoadLevel(string name) => LoadLevel(Engine.scenes.FindIndex(s => s.name == name));
 
-        /// <summary>Destroys the scene's objects with their pending Invokes, then builds the new scene.</summary>
+        /// <summary>Destroys the scene's objects with their pending Invokes and Start records, then builds the new scene.</summary>
         public static void LoadLevel(int index)
         {
             Engine.objects.Clear();
             Engine.invokes.Clear();
+            Engine.started.Clear();
             loadedLevel = index;
             loadedLevelName = Engine.scenes[index].name;
             Engine.scenes[index].build();
@@ -91,7 +92,7 @@ namespace UnityEngine
         internal static readonly List<GameObject> objects = new List<GameObject>();
         internal static readonly List<(MonoBehaviour target, string method, float at)> invokes =
             new List<(MonoBehaviour target, string method, float at)>();
-        static readonly HashSet<MonoBehaviour> started = new HashSet<MonoBehaviour>();
+        internal static readonly HashSet<MonoBehaviour> started = new HashSet<MonoBehaviour>();
 
         /// <summary>The newest object of the scene with that name, active or not.</summary>
         public static GameObject Find(string name) => objects.LastOrDefault(o => o.name == name);

@@ -1,4 +1,5 @@
 using UnityEngine;
+using UnityEngine.EventSystems;
 
 public class control1 : MonoBehaviour
 {
@@ -20,10 +21,11 @@ public class control1 : MonoBehaviour
     void Update()
     {
 
-        if (Input.GetMouseButtonDown(0))
+        // A tap on a UI button is no throw, and with no balls left a click throws nothing; guiscript
+        // turns a count at or below 0 into a game over.
+        if (Input.GetMouseButtonDown(0) && ballleft > 0
+            && !EventSystem.current.IsPointerOverGameObject(Input.touchCount > 0 ? Input.GetTouch(0).fingerId : -1))
         {
-            // Each click spends a ball even at 0; guiscript turns a count at or below 0 into a
-            // game over.
             ballleft--;
 
             Vector3 Mousepos = Input.mousePosition;

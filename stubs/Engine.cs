@@ -1,6 +1,6 @@
-// Stand-in for the Unity engine's runtime (UnityEngine): Application, PlayerPrefs, Time and Input with
-// the members that src/ calls, and Engine, which is no Unity type: it holds the scenes in build order
-// and plays the engine's frame, for the example and the tests.
+// Stand-in for the Unity engine's runtime (UnityEngine): Application, PlayerPrefs, Time, Input and the UI's
+// EventSystem with the members that src/ calls, and Engine, which is no Unity type: it holds the scenes in
+// build order and plays the engine's frame, for the example and the tests.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -30,16 +30,22 @@ namespace UnityEngine
     public static class Input
     {
         public static Vector3 mousePosition;
+        internal static GameObject pointed;
+        /// <summary>The stand-in has no touch screen.</summary>
+        public static int touchCount => 0;
+        public static Touch GetTouch(int index) => throw new ArgumentException("Index out of bounds.");
         static bool clicked;
         static KeyCode? pressed;
 
         public static bool GetMouseButtonDown(int button) => clicked && button == 0;
         public static bool GetKeyDown(KeyCode key) => pressed == key;
 
-        public static void Click(float x, float y)
+        /// <summary>A mouse click; on is the active UI object under the pointer, if any, until the next click.</summary>
+        public static void Click(float x, float y, GameObject on = null)
         {
             mousePosition = new Vector3(x, y, 0);
             clicked = true;
+            pointed = on;
         }
         public static void Press(KeyCode key) => pressed = key;
 
@@ -48,6 +54,11 @@ namespace UnityEngine
             clicked = false;
             pressed = null;
         }
+    }
+
+    public struct Touch
+    {
+        public int fingerId;
     }
 
     public static class Application
@@ -122,5 +133,17 @@ namespace UnityEngine
         internal static void Call(MonoBehaviour script, string method, params object[] args) =>
             script.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic)
                 ?.Invoke(script, args);
+    }
+}
+
+namespace UnityEngine.EventSystems
+{
+    public class EventSystem
+    {
+        public static EventSystem current { get; } = new EventSystem();
+
+        /// <summary>Whether the pointer (-1, the mouse) is over an active UI object.</summary>
+        public bool IsPointerOverGameObject(int pointerId) =>
+            pointerId == -1 && Input.pointed != null && Input.pointed.activeSelf;
     }
 }

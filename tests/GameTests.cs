@@ -181,6 +181,9 @@ public class GameTests
     public void AClickSpendsABallAndThrowsANewOneTowardsThePoint()
     {
         Load("level1");
+        Input.Click(750, 550, Engine.Find("pausebutton"));
+        Engine.Frame();
+        Assert.Null(Engine.Find("ball(Clone)"));
         Assert.Equal(25, control1.ballleft);
         Input.Click(700, 300);
         Engine.Frame();

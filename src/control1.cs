@@ -34,9 +34,7 @@ public class control1 : MonoBehaviour
             Mousepos.z = 20;
             Vector3 Mousepos2 = Camera.main.ScreenToWorldPoint(Mousepos);
 
-            Rigidbody MyObject;
-            MyObject = Instantiate(sphere, instanite.transform.position, Quaternion.identity) as Rigidbody;
-            MyObject.AddForce((Mousepos2 - transform.position) * 100);
+            Instantiate(sphere, instanite.transform.position, Quaternion.identity).AddForce((Mousepos2 - transform.position) * 100);
         }
     }
 }

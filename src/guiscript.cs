@@ -8,7 +8,7 @@ public class guiscript : MonoBehaviour
     public GameObject pausebutton;
     public GameObject gameoverpanel;
     public GameObject back1;
-    bool ispasue;
+    bool ispaused;
     bool isadshow = true;
     // Use this for initialization
     void Start()
@@ -34,12 +34,12 @@ public class guiscript : MonoBehaviour
         #region moutain
       
         // Escape pauses only when nopause is false, but it always resumes a paused game.
-        if (Input.GetKeyDown(KeyCode.Escape) && ispasue == false && _Player.nopause == false)
+        if (Input.GetKeyDown(KeyCode.Escape) && ispaused == false && _Player.nopause == false)
         {
           
             pause();
         }
-        else if(Input.GetKeyDown(KeyCode.Escape) && ispasue == true )
+        else if(Input.GetKeyDown(KeyCode.Escape) && ispaused == true )
         {
             resume();
         }
@@ -66,7 +66,7 @@ public class guiscript : MonoBehaviour
         playerscript.GetComponent<_Player>().enabled = false;
         playerscript.GetComponent<control1>().enabled = false;
         pausebutton.SetActive(false);
-        ispasue = true;
+        ispaused = true;
 
     }
     #region moutain
@@ -78,7 +78,7 @@ public class guiscript : MonoBehaviour
         playerscript.GetComponent<_Player>().enabled = true;
         playerscript.GetComponent<control1>().enabled = true;
         pausebutton.SetActive(true);
-        ispasue = false;
+        ispaused = false;
     }
     #endregion
     void gameover()

@@ -18,7 +18,7 @@ public class menuscript : MonoBehaviour {
 	/// <summary>
 	/// True while the quit prompt is showing; cleared by a second back press or by no().
 	/// </summary>
-	bool isquite;
+	bool isquit;
 	/// <summary>
 	/// Set while the levels, help or settings panel is open, so back does not raise the quit prompt
 	/// over them.
@@ -57,12 +57,12 @@ public class menuscript : MonoBehaviour {
 		
 		// Back opens the quit prompt only while no sub-panel has set notquit; a second back press
 		// closes the prompt again.
-		if (Input.GetKeyDown (KeyCode.Escape) && isquite == false && notquit == false) {
+		if (Input.GetKeyDown (KeyCode.Escape) && isquit == false && notquit == false) {
 			quitpanel.SetActive (true);
-			isquite = true;
-		    }else if (Input.GetKeyDown (KeyCode.Escape) && isquite == true) {
+			isquit = true;
+		    }else if (Input.GetKeyDown (KeyCode.Escape) && isquit == true) {
 			quitpanel.SetActive (false);
-			isquite = false;
+			isquit = false;
 				}
 
 	
@@ -200,7 +200,7 @@ public void yes () {
 
 public void no () {
 		quitpanel.SetActive (false);
-		isquite = false;
+		isquit = false;
 	}
 
 	public void game1()

@@ -56,25 +56,25 @@ public class _Player : MonoBehaviour
           // distance (115, 85 and 117 units).
           if (Application.loadedLevelName == "level6" || Application.loadedLevelName == "level7")
         {
-            float highglasssize = Vector3.Distance(highglass1.transform.position, transform.position);
-            if (highglasssize < 115)
+            float glassdistance = Vector3.Distance(highglass1.transform.position, transform.position);
+            if (glassdistance < 115)
             {
                 highglass1.GetComponent<Animator>().enabled = true;
             }
         }
         if (Application.loadedLevelName == "level6" || Application.loadedLevelName == "level7")
         {
-            float highglasssize = Vector3.Distance(smallglass1.transform.position, transform.position);
-                      print (highglasssize);
-            if (highglasssize < 85)
+            float glassdistance = Vector3.Distance(smallglass1.transform.position, transform.position);
+                      print (glassdistance);
+            if (glassdistance < 85)
             {
                 smallglass1.GetComponent<Animator>().enabled = true;
             }
         } 
             if (Application.loadedLevelName == "level6" || Application.loadedLevelName == "level7")
         {
-            float highglasssize = Vector3.Distance(highglass2.transform.position, transform.position);
-            if (highglasssize < 117)
+            float glassdistance = Vector3.Distance(highglass2.transform.position, transform.position);
+            if (glassdistance < 117)
             {
                 highglass2.GetComponent<Animator>().enabled = true;
             }

@@ -31,7 +31,7 @@ public class guiscript : MonoBehaviour
 
             Invoke("gameover", 2f);
         }
-        #region moutain
+        #region pause
       
         // Escape pauses only when nopause is false, but it always resumes a paused game.
         if (Input.GetKeyDown(KeyCode.Escape) && ispaused == false && _Player.nopause == false)
@@ -69,7 +69,7 @@ public class guiscript : MonoBehaviour
         ispaused = true;
 
     }
-    #region moutain
+    #region pause
     public void resume()
     {
         Time.timeScale = 1;
